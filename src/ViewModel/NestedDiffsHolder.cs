@@ -1,6 +1,7 @@
 using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
+using System.Linq;
 using MLItemsDiffLib;
 
 namespace DiffWizard.ViewModel {
@@ -79,6 +80,21 @@ namespace DiffWizard.ViewModel {
                 }
             }
         }
+
+        /// <summary>
+        /// Sum of the entries' unequal properties
+        /// </summary>
+        public int TotalUneq { get { return Items.Sum(diff => diff.TotalUneq); } }
+
+        /// <summary>
+        /// Sum of the entries' left-only properties
+        /// </summary>
+        public int TotalLeft { get { return Items.Sum(diff => diff.TotalLeft); } }
+
+        /// <summary>
+        /// Sum of the entries' right-only properties
+        /// </summary>
+        public int TotalRight { get { return Items.Sum(diff => diff.TotalRight); } }
 
         /// <summary>
         /// Initialization routine that populates this collection
