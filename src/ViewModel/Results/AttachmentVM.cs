@@ -1,5 +1,3 @@
-using System.Windows.Controls;
-
 namespace DiffWizard.ViewModel.Results {
     /// <summary>
     /// ViewModel inner node of the hierarchy of a result of differences
