@@ -13,7 +13,7 @@ namespace DiffWizard.ViewModel {
     public class WizardVM : INotifyPropertyChanged {
 
         /// <summary>
-        /// Persits diff options.
+        /// Persists diff options.
         /// </summary>
         public DiffSourceVM DiffSource { get; internal set; }
 
@@ -211,14 +211,14 @@ namespace DiffWizard.ViewModel {
             // All three pages wrap the same DiffSource instance, so what one page edits is visible
             // to the others.
             var logonPage = new LogonPageVM(DiffSource);
-            var q1Page = new TypePageVM(DiffSource);
-            var q2Page = new SourcePageVM(DiffSource);
+            var typePage = new TypePageVM(DiffSource);
+            var sourcePage = new SourcePageVM(DiffSource);
 
             // The list order is the navigation order: logon, then type, then source.
             var pages = new List<PageVMBase> {
                 logonPage,
-                q1Page,
-                q2Page
+                typePage,
+                sourcePage
             };
 
             this._pages = new ReadOnlyCollection<PageVMBase>(pages);
