@@ -1,5 +1,4 @@
 using DiffWizard.ViewModel.Results;
-using System.Collections.ObjectModel;
 
 namespace DiffWizard.ViewModel {
 

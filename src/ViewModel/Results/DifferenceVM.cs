@@ -1,5 +1,3 @@
-using DiffWizard.ViewModel.Results;
-
 namespace DiffWizard.ViewModel.Results {
     /// <summary>
     /// ViewModel class that specializes DiffProp
