@@ -1,4 +1,3 @@
-using DiffWizard.Resources;
 using DiffWizard.ViewModel.Results;
 using MLItemsDiffLib;
 
@@ -38,17 +37,11 @@ namespace DiffWizard.ViewModel {
         /// </summary>
         public DiffProp(IDiffProp diff, Language lang) {
 
-            var left = diff.Left;
-
-            var right = diff.Right;
-
-            var type = diff.PropType;
-
             // Each side receives the opposite value as "other", which decides whether it is
             // coloured as one-sided or unequal.
-            Left = new PropValue(type, left, right, true);
+            Left = new PropValue(diff.PropType, diff.Left, diff.Right, true);
 
-            Right = new PropValue(type, right, left, false);
+            Right = new PropValue(diff.PropType, diff.Right, diff.Left, false);
 
             State = diff.State;
 
