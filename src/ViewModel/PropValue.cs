@@ -49,7 +49,7 @@ namespace DiffWizard.ViewModel {
             // The flag bit is stripped so the switch statements below match plain types.
             _propType = (ushort)(propType & ~MV_FLAG);
             _isMultiValued = (propType & MV_FLAG) != 0;
-            _isMissing = data is System.Reflection.Missing;
+            _isMissing = data is Missing;
             // This value is missing: gray. Only the other side is missing: green if this is the
             // left side, blue if the right. Both are present: red.
             _brush = _isMissing ? s_missingBrush : (other is Missing) ? (isLeft ? s_leftBrush : s_rightBrush) : s_uneqBrush;
@@ -88,7 +88,7 @@ namespace DiffWizard.ViewModel {
 
             // Reads a double as an OLE Automation date and formats it with the full "F" pattern of
             // the current UI culture.
-            Func<object, string> ToDate6 = data => {
+            Func<object, string> ToAppTime = data => {
 
                 var val = Convert.ToDouble(data);
 
@@ -101,7 +101,7 @@ namespace DiffWizard.ViewModel {
 
             // Reads a 64-bit Windows file time, converted to local time, and formats it with the
             // same culture pattern.
-            Func<object, string> ToDate64 = data => {
+            Func<object, string> ToSysTime = data => {
 
                 var val = Convert.ToInt64(data);
 
@@ -131,12 +131,10 @@ namespace DiffWizard.ViewModel {
 
                 // Each digit pair becomes one char whose code equals that byte, so 8 hex digits
                 // give a 4-char string.
-                var bin = new string(Enumerable.Range(0, len / 2).Select(x => Convert.ToChar(Convert.ToByte(hex.Substring(x * 2, 2), 16))).ToArray());
-
-                return bin;
+                return new string(Enumerable.Range(0, len / 2).Select(x => Convert.ToChar(Convert.ToByte(hex.Substring(x * 2, 2), 16))).ToArray());
             };
 
-            Func<object, string> FromJust = data => data.ToString();
+            Func<object, string> Format = data => data.ToString();
 
             // For multi-valued data, the formatter is chosen once before the loop and then applied
             // to every element.
@@ -146,13 +144,13 @@ namespace DiffWizard.ViewModel {
 
                 switch (Type) {
                 case PT_APPTIME:
-                    FromJust = ToDate6;
+                    Format = ToAppTime;
                     break;
                 case PT_SYSTIME:
-                    FromJust = ToDate64;
+                    Format = ToSysTime;
                     break;
                 case PT_BINARY:
-                    FromJust = ToBinary;
+                    Format = ToBinary;
                     break;
                 default:
                     break;
@@ -164,7 +162,7 @@ namespace DiffWizard.ViewModel {
                 // array gives an empty string.
                 foreach( var val in vals) {
 
-                    b.AppendLine(FromJust(val));
+                    b.AppendLine(Format(val));
                 }
 
                 return b.ToString();
@@ -174,16 +172,16 @@ namespace DiffWizard.ViewModel {
             // to ToString.
             switch (Type) {
             case PT_APPTIME:
-                return ToDate6(_data);
+                return ToAppTime(_data);
 
             case PT_SYSTIME:
-                return ToDate64(_data);
+                return ToSysTime(_data);
 
             case PT_BINARY:
                 return ToBinary(_data);
             }
 
-            return FromJust(_data);
+            return Format(_data);
         }
     }
 }
