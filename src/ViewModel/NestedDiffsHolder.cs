@@ -142,10 +142,10 @@ namespace DiffWizard.ViewModel {
 
             // Only indices present on both sides are loaded. Example: left 3, right 2 loads
             // indices 0 and 1 only.
-            int minum = Math.Min(_countLeft, _countRight);
+            int minCount = Math.Min(_countLeft, _countRight);
 
             // aux inside the loop
-            for( int i = 0; i < minum; ++i) {
+            for( int i = 0; i < minCount; ++i) {
 
                 // The new() constraint allows creating T here. Init is then called on it, so T
                 // must override Init.
