@@ -3,7 +3,7 @@ using System.Windows.Controls;
 namespace DiffWizard.View.Results
 {
     /// <summary>
-    /// Difference.xaml 的互動邏輯
+    /// Interaction logic for Difference.xaml
     /// </summary>
     public partial class Difference : UserControl
     {
@@ -17,7 +17,7 @@ namespace DiffWizard.View.Results
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        void OnScrollChanged(object sender, System.Windows.Controls.ScrollChangedEventArgs e) {
+        void OnScrollChanged(object sender, ScrollChangedEventArgs e) {
             // Copies both offsets to the other box. Its own ScrollChanged then finds the offsets
             // already equal, so the two boxes settle.
             if (sender == this.tbxLeft) {
